@@ -240,7 +240,8 @@ namespace BubbleShooter16._10._18
                         Scoring();
                         for (int j = 0; j < BubbleToShoot.Length; j++)
                         {
-                            if (BubbleToShoot[j].bubbleshape.Bounds.IntersectsWith(ovalshapeBubbles[i].bubbleshape.Bounds))
+                            // Shots that landed before are skipped, so that none is appended twice.
+                            if (!BubbleToShoot[j].boolBubbleTouched && BubbleToShoot[j].bubbleshape.Bounds.IntersectsWith(ovalshapeBubbles[i].bubbleshape.Bounds))
                             {
                                 BubbleToShoot[j].boolBubbleTouched = true;
                                 // Only a shot with a successor loads the next shot and stops the

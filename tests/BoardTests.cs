@@ -26,6 +26,12 @@ namespace BubbleShooter.Tests
             Assert.Equal(new Point(StartX, StartY), Shape("BubbleToShoot", 0).Location);
             Assert.Equal("0", Field<Label>("lblintScore").Text);
             Assert.False(Field<RectangleShape>("submittingscore").Visible);
+            Bitmap screen = new Bitmap(game.ClientSize.Width, game.ClientSize.Height);
+            game.DrawToBitmap(screen, game.ClientRectangle);
+            Assert.Equal(Shape("ovalshapeBubbles", 7).FillColor.ToArgb(), screen.GetPixel(150, 105).ToArgb());
+            game.SubmitHighscore();
+            game.DrawToBitmap(screen, game.ClientRectangle);
+            Assert.Equal(SystemColors.ActiveCaption.ToArgb(), screen.GetPixel(150 + 60, 105 + 60).ToArgb());
         }
     }
 }

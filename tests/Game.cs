@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -19,10 +20,15 @@ namespace BubbleShooter.Tests
 
         public Game()
         {
+            Play();
+        }
+
+        protected void Play()
+        {
             Form1 menu = new Form1();
             menu.Show();
             Field<Button>(menu, "btnPlay").PerformClick();
-            game = Application.OpenForms.OfType<Form5>().Single();
+            game = Application.OpenForms.OfType<Form5>().Last();
         }
 
         public void Dispose()
@@ -67,20 +73,22 @@ namespace BubbleShooter.Tests
             get { return Field<int>("intStartPositiony"); }
         }
 
+        // A click on the board goes to the form itself when no visible control lies over it.
         protected void Click(int x, int y)
         {
+            Assert.Null(game.GetChildAtPoint(new Point(x, y), GetChildAtPointSkip.Invisible));
             typeof(Control).GetMethod("OnMouseDown", Members).Invoke(game, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
         }
 
-        // Lets the game's own timer run until the shot has landed.
+        // Lets the game's own timer run until the shot has landed or the game is over.
         protected void Fly()
         {
             Stopwatch clock = Stopwatch.StartNew();
-            while (Field<bool>("boolIsMoving") && clock.Elapsed.TotalSeconds < 20)
+            while (Field<bool>("boolIsMoving") && !Field<bool>("boolLosingConditionMet") && clock.Elapsed.TotalSeconds < 20)
             {
                 Application.DoEvents();
             }
-            Assert.False(Field<bool>("boolIsMoving"), "the shot never landed");
+            Assert.True(!Field<bool>("boolIsMoving") || Field<bool>("boolLosingConditionMet"), "the shot never landed");
         }
 
         protected void ShootUp()
