@@ -524,7 +524,7 @@ namespace BubbleShooter16._10._18
             // Every row is loaded, and column 0 is compared to the entered name as an exact,
             // case-sensitive string match.
             query = "Select * FROM ScoreData";
-            string provider = "Provider = Microsoft.ACE.OLEDB.12.0;Data Source='HighScores.accdb'";
+            string provider = "Provider = Microsoft.ACE.OLEDB.12.0;Data Source='Highscores.accdb'";
             myconn = new OleDbConnection(provider);
             myconn.Open();
             MyCmd = new OleDbCommand(query, myconn);

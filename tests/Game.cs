@@ -111,8 +111,14 @@ namespace BubbleShooter.Tests
                 }
             };
             closer.Start();
-            action();
-            closer.Dispose();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                closer.Dispose();
+            }
             return text;
         }
     }
