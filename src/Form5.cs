@@ -265,7 +265,7 @@ namespace BubbleShooter16._10._18
                                         {
                                             // The game is lost when the next shot, still sitting
                                             // at the start position, already overlaps the stack.
-                                            if (BubToHelpWithMovement.bubbleshape.Bounds.IntersectsWith(ovalshapeBubbles[k].bubbleshape.Bounds) && BubToHelpWithMovement.bubbleshape.Location == _start)
+                                            if (BubToHelpWithMovement.bubbleshape.Bounds.IntersectsWith(ovalshapeBubbles[k].bubbleshape.Bounds) && BubToHelpWithMovement.bubbleshape.Location == _start && ovalshapeBubbles[k].bubbleshape.Visible)
                                             {
                                                 SubmitHighscore();
                                                 boolLosingConditionMet = true;
@@ -315,6 +315,15 @@ namespace BubbleShooter16._10._18
                 _middle.X -= Convert.ToInt32(int_IntervalForXDirection * Math.Cos(radians / Rad2Deg));
                 _middle.Y -= Convert.ToInt32(int_IntervalForYDirection * Math.Sin(radians / Rad2Deg));
                 BubToHelpWithMovement.bubbleshape.Location = _middle; //location of knuckle is changed relative to gradient
+                // A shot that leaves the top or bottom of the screen, or never moves up or down,
+                // would fly forever, so it goes back to the start to be fired again.
+                if (BubToHelpWithMovement.bubbleshape.Bounds.Bottom < 0 || BubToHelpWithMovement.bubbleshape.Top > this.Height || _middle.Y == _start.Y)
+                {
+                    BubToHelpWithMovement.bubbleshape.Location = _start;
+                    boolIsMoving = false;
+                    int_IntervalForXDirection = 3;
+                    tmrBubbleToShoot.Stop();
+                }
             }
         }
         private double Angle(Point start, Point end)

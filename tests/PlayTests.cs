@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.VisualBasic.PowerPacks;
@@ -93,10 +94,26 @@ namespace BubbleShooter.Tests
         }
 
         [Fact]
+        public void ShotThatWouldFlyForeverGoesBackToTheStart()
+        {
+            Colours(2);
+            foreach (int y in new[] { StartY + 50, StartY })
+            {
+                Click(StartX + 50, y);
+                Fly();
+                Assert.Equal(new Point(StartX, StartY), Shape("BubbleToShoot", 0).Location);
+                Assert.Null(Shape("ovalshapeBubbles", 18));
+            }
+            ShootUp();
+            Assert.Same(Shape("BubbleToShoot", 0), Shape("ovalshapeBubbles", 18));
+        }
+
+        [Fact]
         public void GameEndsWhenTheStackReachesTheShooterOrAfterTwentyShots()
         {
             Colours(2, 3);
-            for (int shots = 0; shots < 8 && !Field<bool>("boolLosingConditionMet"); shots++)
+            int shots;
+            for (shots = 0; shots < 8 && !Field<bool>("boolLosingConditionMet"); shots++)
             {
                 ShootUp();
             }
@@ -106,10 +123,25 @@ namespace BubbleShooter.Tests
             Click(StartX, 0);
             Assert.False(Field<bool>("boolIsMoving"));
 
+            // The same stack, but the last three shots match: the cleared shots no longer count.
+            game.Dispose();
+            Play();
+            Colours(2, 3);
+            for (int i = shots - 3; i < shots; i++)
+            {
+                Colour("BubbleToShoot", i, 0);
+            }
+            for (int i = 0; i < shots; i++)
+            {
+                ShootUp();
+            }
+            Assert.Equal(30, Field<int>("intScore"));
+            Assert.False(Field<bool>("boolLosingConditionMet"));
+
             game.Dispose();
             Play();
             Colours(0);
-            for (int shots = 0; shots < 20; shots++)
+            for (shots = 0; shots < 20; shots++)
             {
                 Assert.False(Field<RectangleShape>("submittingscore").Visible);
                 ShootUp();
