@@ -473,11 +473,14 @@ namespace BubbleShooter16._10._18
                     // OLE DB binds ? placeholders by position, not by name. The values must
                     // therefore follow the column order of ScoreData: username first, then the
                     // score as text.
-                    SQLCom("insert into ScoreData Values(?,?);", txtboxUsername.Text, intScore.ToString());
-                    MessageBox.Show("Highscore Saved! Press OK To exit the game");
-                    Form1 frm1 = new Form1();
-                    frm1.Show();
-                    Close();
+                    // A failed insert has already shown its error, so the form stays open.
+                    if (SQLCom("insert into ScoreData Values(?,?);", txtboxUsername.Text, intScore.ToString()) > 0)
+                    {
+                        MessageBox.Show("Highscore Saved! Press OK To exit the game");
+                        Form1 frm1 = new Form1();
+                        frm1.Show();
+                        Close();
+                    }
                 }else
                 {
                     MessageBox.Show("Username has already been entered before! Enter a different username.");
@@ -491,7 +494,7 @@ namespace BubbleShooter16._10._18
                 MessageBox.Show("Invalid Username!");
             }
         }
-        private void SQLCom(string comStr, params object[] parameterValues)
+        private int SQLCom(string comStr, params object[] parameterValues)
         {
             //inserts the username and score into the database
             int rowsupdated = 0;
@@ -521,8 +524,10 @@ namespace BubbleShooter16._10._18
             {
                 MessageBox.Show(e.Message);
                 dbTran.Rollback();//changes are rolled back if this is unsuccessful.
+                rowsupdated = 0;
             }
             myconn.Close();//database connection terminated.
+            return rowsupdated;
         }
         public void CheckPreviousEnteredUsername()
         {
