@@ -44,7 +44,7 @@ namespace BubbleShooter16._10._18
         bool boolIsMoving = false;
         //stuff used to lets move knuckle
         Point _start, _end, _middle;
-        double radians;
+        double degrees;
         const double Rad2Deg = 180.0 / Math.PI; //use to turn radians into degrees
         //lets bubbles move
         int int_IntervalForYDirection = 3, int_IntervalForXDirection = 3;
@@ -296,12 +296,11 @@ namespace BubbleShooter16._10._18
             {
                 //the angle between the two points is calculated, the direction of movement is taken from here.
                 _end = new Point(intMousePosX, intMousePosY);
-                // Angle returns degrees, so this value holds degrees despite its name, and it is
-                // flipped to 180 − angle. For example, a click straight above the start gives 90,
-                // so cos is 0 and sin is 1, and the bubble moves only upward by 3 px. A click
-                // level to the right gives 0, which becomes 180; cos is then −1, so X increases by
-                // 3.
-                radians = (Angle(_start, _end) - 180) * (-1);
+                // Angle returns degrees, and the value is flipped to 180 − angle. For example, a
+                // click straight above the start gives 90, so cos is 0 and sin is 1, and the bubble
+                // moves only upward by 3 px. A click level to the right gives 0, which becomes 180;
+                // cos is then −1, so X increases by 3.
+                degrees = (Angle(_start, _end) - 180) * (-1);
                 // The bubble reverses its horizontal direction once its Left reaches 0 or 400.
                 // This bounce is also why int_IntervalForXDirection is reset to 3 for each new
                 // shot.
@@ -312,8 +311,8 @@ namespace BubbleShooter16._10._18
                 // Dividing by Rad2Deg converts back to radians for Math.Cos and Math.Sin.
                 // Convert.ToInt32 rounds each step, so at 45° a step of 3 × 0.707 = 2.12 moves 2
                 // px.
-                _middle.X -= Convert.ToInt32(int_IntervalForXDirection * Math.Cos(radians / Rad2Deg));
-                _middle.Y -= Convert.ToInt32(int_IntervalForYDirection * Math.Sin(radians / Rad2Deg));
+                _middle.X -= Convert.ToInt32(int_IntervalForXDirection * Math.Cos(degrees / Rad2Deg));
+                _middle.Y -= Convert.ToInt32(int_IntervalForYDirection * Math.Sin(degrees / Rad2Deg));
                 BubToHelpWithMovement.bubbleshape.Location = _middle; //location of knuckle is changed relative to gradient
                 // A shot that leaves the top or bottom of the screen, or never moves up or down,
                 // would fly forever, so it goes back to the start to be fired again.
