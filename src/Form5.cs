@@ -61,7 +61,7 @@ namespace BubbleShooter16._10._18
         /// incremented, so the 99-slot array holds the 18 starting bubbles plus the shots that
         /// land.
         /// </summary>
-        int intLengthOfInitiallyDeclaredArray = 18;
+        int intNextFreeBubbleSlot = 18;
         int intScore = 0;
         bool boolPreviouslyEnteredUser = false;
         private void Form5_Load(object sender, EventArgs e)
@@ -74,7 +74,7 @@ namespace BubbleShooter16._10._18
             BubbleToShootContainer.TabStop = false;
             //an ovalshape is declared in each of the first 18 elements of the array, then coloured and shown.
             BubbleToShootContainer.Parent = this;
-            // The bound of 18 must match the starting value of intLengthOfInitiallyDeclaredArray,
+            // The bound of 18 must match the starting value of intNextFreeBubbleSlot,
             // or appended shots would overwrite or skip slots.
             for (int i = 0; i < 18; i++)
             {
@@ -256,9 +256,9 @@ namespace BubbleShooter16._10._18
                                     tmrBubbleToShoot.Stop();
                                     // The landed shot is added to the stack so that later shots
                                     // collide with it and can match it.
-                                    ovalshapeBubbles[intLengthOfInitiallyDeclaredArray].bubbleshape = BubbleToShoot[j].bubbleshape;
-                                    ovalshapeBubbles[intLengthOfInitiallyDeclaredArray].bubblecolour = BubbleToShoot[j].bubblecolour;
-                                    intLengthOfInitiallyDeclaredArray++;
+                                    ovalshapeBubbles[intNextFreeBubbleSlot].bubbleshape = BubbleToShoot[j].bubbleshape;
+                                    ovalshapeBubbles[intNextFreeBubbleSlot].bubblecolour = BubbleToShoot[j].bubblecolour;
+                                    intNextFreeBubbleSlot++;
                                     for (int k = 0; k < ovalshapeBubbles.Length; k++)
                                     {
                                         if (ovalshapeBubbles[k].bubbleshape != null)
