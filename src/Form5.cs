@@ -147,7 +147,7 @@ namespace BubbleShooter16._10._18
             intStartPositionx = (this.Width - 200) / 2;
             intStartPositiony = this.Height - 150;
             //similar to before, new shape is made and placed in array, bubble to help with shoot is also made
-            for (int i = 0; i < 20; i++)
+            for (int i = 0; i < BubbleToShoot.Length; i++)
             {
                 BubbleToShoot[i].bubbleshape = new OvalShape();
                 BubbleToShoot[i].bubbleshape.Parent = BubbleToShootContainer;
@@ -219,12 +219,12 @@ namespace BubbleShooter16._10._18
             {
                 if (!BubbleToShoot[h].boolBubbleTouched)
                 {
-                    // The first shot not yet touched becomes the moving bubble. Setting h to 20
-                    // ends the loop so that only one shot is picked per tick.
+                    // The first shot not yet touched becomes the moving bubble. Setting h to
+                    // BubbleToShoot.Length ends the loop so that only one shot is picked per tick.
                     BubToHelpWithMovement.bubbleshape = BubbleToShoot[h].bubbleshape;
                     BubToHelpWithMovement.bubblecolour = BubbleToShoot[h].bubblecolour;
                     BubbleToShoot[h].bubbleshape.Location = BubToHelpWithMovement.bubbleshape.Location;
-                    h = 20;
+                    h = BubbleToShoot.Length;
                 }
             }
             //this loop constantly checks for a collision between the moving thing and the others.
