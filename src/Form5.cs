@@ -39,7 +39,6 @@ namespace BubbleShooter16._10._18
         /// </summary>
         Bubbles[] ovalshapeBubbles = new Bubbles[99];
         Random forbubblecolouring = new Random();
-        int intUsedInBubbleColouringFunction = 0;
         int intMousePosX = 0, intMousePosY = 0;
         bool boolIsMoving = false;
         //stuff used to lets move knuckle
@@ -90,8 +89,7 @@ namespace BubbleShooter16._10._18
                 // functionUsedForBubbleColouring. Any other value would come back as an empty
                 // Color.
                 ovalshapeBubbles[i].bubblecolour = forbubblecolouring.Next(0, 5); //math.random, random int is stored in bubblecolour
-                intUsedInBubbleColouringFunction = ovalshapeBubbles[i].bubblecolour;
-                ovalshapeBubbles[i].bubbleshape.FillColor = functionUsedForBubbleColouring(intUsedInBubbleColouringFunction);
+                ovalshapeBubbles[i].bubbleshape.FillColor = functionUsedForBubbleColouring(ovalshapeBubbles[i].bubblecolour);
             }
             SettingUpTheBubbles();
             BubbleShoot();
@@ -157,8 +155,7 @@ namespace BubbleShooter16._10._18
                 BubbleToShoot[i].bubbleshape.BackStyle = BackStyle.Opaque;
                 BubbleToShoot[i].bubbleshape.Show();
                 BubbleToShoot[i].bubblecolour = forbubblecolouring.Next(0, 5);
-                intUsedInBubbleColouringFunction = BubbleToShoot[i].bubblecolour;
-                BubbleToShoot[i].bubbleshape.BackColor = functionUsedForBubbleColouring(intUsedInBubbleColouringFunction);
+                BubbleToShoot[i].bubbleshape.BackColor = functionUsedForBubbleColouring(BubbleToShoot[i].bubblecolour);
                 BubbleToShoot[i].boolBubbleTouched = false;
             }
             BubToHelpWithMovement.bubbleshape = new OvalShape();
@@ -533,10 +530,9 @@ namespace BubbleShooter16._10._18
             //connection is first made to the database using sql here, due to the fact the boolean is being changed, no parameters are entered, returns is void.
             OleDbConnection myconn;
             OleDbCommand MyCmd;
-            string query = null;
             // Every row is loaded, and column 0 is compared to the entered name as an exact,
             // case-sensitive string match.
-            query = "Select * FROM ScoreData";
+            string query = "Select * FROM ScoreData";
             string provider = "Provider = Microsoft.ACE.OLEDB.12.0;Data Source='Highscores.accdb'";
             myconn = new OleDbConnection(provider);
             myconn.Open();
