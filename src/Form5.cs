@@ -533,8 +533,8 @@ namespace BubbleShooter16._10._18
             // Every row is loaded, and column 0 is compared to the entered name as an exact,
             // case-sensitive string match.
             string query = "Select * FROM ScoreData";
-            string provider = "Provider = Microsoft.ACE.OLEDB.12.0;Data Source='Highscores.accdb'";
-            myconn = new OleDbConnection(provider);
+            string connectionString = "Provider = Microsoft.ACE.OLEDB.12.0;Data Source='Highscores.accdb'";
+            myconn = new OleDbConnection(connectionString);
             myconn.Open();
             MyCmd = new OleDbCommand(query, myconn);
             OleDbDataReader reader = MyCmd.ExecuteReader();
