@@ -161,7 +161,6 @@ namespace BubbleShooter16._10._18
             BubToHelpWithMovement.bubbleshape = new OvalShape();
             BubToHelpWithMovement.bubbleshape.Parent = BubbleToShootContainer;
             submittingscore.Hide();
-            submittingscore.Hide();
             lbltextenterusername.Hide();
             lblUsername.Hide();
             txtboxUsername.Hide();
@@ -188,7 +187,6 @@ namespace BubbleShooter16._10._18
         {
             //the side screen with restart button and score is shown.
             picboxBackgroundSideScreen.Show();
-            btnRestartGame.Show();
             btnRestartGame.Show();
             lblintScore.Show();
             lbltxtScore.Show();
